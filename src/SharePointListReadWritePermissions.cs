@@ -1,0 +1,366 @@
+using System;
+using Microsoft.SharePoint;
+using Microsoft.SharePoint.Administration;
+using System.Text;
+using System.Windows.Forms;
+
+
+namespace SharePointListSecurity
+{
+    public partial class SharePointListReadWritePermissions : Form
+    {
+        /// <summary>
+        /// Initializes All Instances
+        /// </summary>
+        public SharePointListReadWritePermissions()
+        {
+            //Initialize components
+            InitializeComponent();
+            // Controls must exist before this runs, so InitializeComponent has to come first.
+            // Setting SelectedIndex inside it also fills the site list through the change handler.
+            PopulateSiteCollections();
+            SetFooter();
+        }
+
+        /// <summary>
+        /// SetFooter
+        /// </summary>
+        private void SetFooter()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("Code designed and developed by Jordan Sample, http://devnotes.example");
+            lblFooter.Text = sb.ToString();
+        }
+        /// <summary>
+        /// Initial Method to Populate Site Collection
+        /// </summary>
+        private void PopulateSiteCollections()
+        {
+
+            try
+            {
+                //Clear all items of combobox
+                cbSiteCollections.Items.Clear();
+
+                // The delegate runs with elevated rights, and the farm-wide enumeration below runs
+                // under them.
+                SPSecurity.RunWithElevatedPrivileges(delegate()
+                {
+                    // Every content web application in the farm is walked. Each SPSite goes into
+                    // the combo box as an object so later handlers can cast SelectedItem back to
+                    // SPSite.
+                    foreach (SPWebApplication spWebApp in SPWebService.ContentService.WebApplications)
+                    {
+                        // A failure in one web application is shown, and the loop moves on to the
+                        // next one.
+                        try
+                        {
+                            foreach (SPSite ssp in spWebApp.Sites)
+                            {
+                                try
+                                {
+                                    try
+                                    {
+                                        cbSiteCollections.Items.Add(ssp);
+
+                                    }
+                                    catch (SPException ex)
+                                    {
+                                        MessageBox.Show(ex.Message.ToString());
+                                    }
+                                }
+                                finally
+                                {
+                                    ssp.Dispose();
+                                }
+                            }
+                        }
+                        catch (SPException ex)
+                        {
+                            MessageBox.Show(ex.Message.ToString());
+                        }
+                    }
+
+                // This raises cbSiteCollections_SelectedIndexChanged, which fills the site list.
+                cbSiteCollections.SelectedIndex = 1;
+                });
+            }
+            catch (SPException ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
+        }
+        /// <summary>
+        /// OnSelect of Site Collection
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void cbSiteCollections_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+            try
+            {
+                //Clear all items of List box
+                lstBoxSites.Items.Clear();
+                lstBoxAllLists.Items.Clear();
+                // The button stays off until a list is chosen, because the click handler reads the
+                // selection of all three boxes.
+                EnableDisablePermissionsButton(false);
+
+                // Items in lstBoxSites are SPWeb objects, so lstBoxSites_SelectedIndexChanged can
+                // cast them back.
+                SPSecurity.RunWithElevatedPrivileges(delegate()
+               {
+                   try
+                   {
+                       //Get Selected item of combo box and typecast in SPSite
+                       SPSite selectedSite = (SPSite)cbSiteCollections.SelectedItem;
+
+                       //For Each webs in SPSite
+                       foreach (SPWeb allWebs in selectedSite.AllWebs)
+                       {
+                           //Add Webs to list
+                           lstBoxSites.Items.Add(allWebs);
+                       }
+                       selectedSite.Dispose();
+                   }
+                   catch (SPException ex)
+                   {
+                       MessageBox.Show(ex.Message.ToString());
+                   }
+               });
+            }      
+            catch (SPException ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            } 
+        }
+
+        /// <summary>
+        /// OnSelect of Site
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void lstBoxSites_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                //Clear Item in the list box
+                lstBoxAllLists.Items.Clear();
+
+                // The list selection is cleared here, so saving waits until a list is picked
+                // again.
+                EnableDisablePermissionsButton(false);
+
+                SPSecurity.RunWithElevatedPrivileges(delegate()
+                {
+                    try
+                    {
+                        //Get Selected item of list box and typecast in SPWeb
+                        SPWeb web = (SPWeb)lstBoxSites.SelectedItem;
+
+                        //For Each Lists in SPWeb
+                        foreach (SPList list in web.Lists)
+                        {
+                            //Add Lists to list box
+                            lstBoxAllLists.Items.Add(list);
+                        }
+                        web.Dispose();
+                    }
+                    catch (SPException ex)
+                    {
+                        MessageBox.Show(ex.Message.ToString());
+                    }
+                });
+            }
+            catch (SPException ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            } 
+        }
+
+        /// <summary>
+        /// OnClick of button to Set permissions
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnSetListPermissions_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SPSecurity.RunWithElevatedPrivileges(delegate()
+               {
+                   //Selected Site Collecton
+                   SPSite site = (SPSite)cbSiteCollections.SelectedItem;
+                   //Selected Web
+                   SPWeb web = (SPWeb)lstBoxSites.SelectedItem;
+                   //Selected List
+                   SPList list = (SPList)lstBoxAllLists.SelectedItem;
+
+                   // The site and web are reopened by ID inside the elevated block, and the list
+                   // is fetched by ID from them. The using blocks dispose only these new objects.
+                   using (SPSite elevatedSite = new SPSite(site.ID))
+                   {
+                       using (SPWeb elevatedWeb = elevatedSite.OpenWeb(web.ID))
+                       {
+                           SPList setPermissionList = elevatedWeb.Lists[list.ID];
+                           // This lets Update write the list. It is turned off again after the
+                           // validation branches below.
+                           elevatedWeb.AllowUnsafeUpdates = true;
+
+                           // Nothing is written unless one read choice and one write choice are
+                           // both checked.
+                           if (!(rbReadEveryone.Checked || rbReadOnlyAuthor.Checked))
+                           {
+                               MessageBox.Show("Please select any one Read security criteria for the list");
+                           }
+                           else if (!(rbWriteEveryone.Checked || rbWriteOnlyAuthors.Checked || rbCannotModify.Checked))
+                           {
+                               MessageBox.Show("Please select any one Write security criteria for the list");
+                           }
+                           else
+                           {
+
+                               // ReadSecurity 1 means all items are readable, and 2 means only
+                               // one's own. WriteSecurity 1 means all items, 2 means own only and
+                               // 4 means none. lstBoxAllLists_SelectedIndexChanged reads the
+                               // values back with this same mapping.
+                               if (rbReadEveryone.Checked == true)
+                               {
+                                   setPermissionList.ReadSecurity = 1;
+
+                                   if (rbWriteEveryone.Checked == true)
+                                   {
+                                       setPermissionList.WriteSecurity = 1;
+                                   }
+                                   else if (rbWriteOnlyAuthors.Checked == true)
+                                   {
+                                       setPermissionList.WriteSecurity = 2;
+                                   }
+                                   else if (rbCannotModify.Checked == true)
+                                   {
+                                       setPermissionList.WriteSecurity = 4;
+                                   }
+
+                                   // Both properties are saved with this one call.
+                                   setPermissionList.Update();
+                                   MessageBox.Show("List Read/Write permissions have been set successfully");
+                               }
+                               else if (rbReadOnlyAuthor.Checked == true)
+                               {
+                                   // Here the read setting is 2 (own items), and the write mapping
+                                   // is the same as in the branch above.
+                                   setPermissionList.ReadSecurity = 2;
+
+                                   if (rbWriteEveryone.Checked == true)
+                                   {
+                                       setPermissionList.WriteSecurity = 1;
+                                   }
+                                   else if (rbWriteOnlyAuthors.Checked == true)
+                                   {
+                                       setPermissionList.WriteSecurity = 2;
+                                   }
+                                   else if (rbCannotModify.Checked == true)
+                                   {
+                                       setPermissionList.WriteSecurity = 4;
+                                   }
+
+                                   setPermissionList.Update();
+                                   MessageBox.Show("List Read/Write permissions have been set successfully");
+                               }
+
+                           }
+                           elevatedWeb.AllowUnsafeUpdates = false;
+                       }
+                   }
+               });
+            }
+            catch (SPException ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
+        }
+
+
+
+        /// <summary>
+        /// OnSelect of List
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void lstBoxAllLists_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                SPSecurity.RunWithElevatedPrivileges(delegate()
+         {
+
+
+             //Selected Site Collecton
+             SPSite site = (SPSite)cbSiteCollections.SelectedItem;
+             //Selected Web
+             SPWeb web = (SPWeb)lstBoxSites.SelectedItem;
+             //Selected List
+             SPList list = (SPList)lstBoxAllLists.SelectedItem;
+
+             using (SPSite elevatedSite = new SPSite(site.ID))
+             {
+                 using (SPWeb elevatedWeb = elevatedSite.OpenWeb(web.ID))
+                 {
+                     SPList rolesList = elevatedWeb.Lists[list.ID];
+
+                     // Any ReadSecurity other than 1 is shown as own items only.
+                     int ReadPermission = rolesList.ReadSecurity;
+
+                     if (ReadPermission == 1)
+                     {
+                         rbReadEveryone.Checked = true;
+
+                     }
+                     else
+                     {
+                         rbReadOnlyAuthor.Checked = true;
+                     }
+
+                     int WritePermission = rolesList.WriteSecurity;
+
+                     // A WriteSecurity outside 1, 2 and 4 checks no write button, so the earlier
+                     // choice stays checked.
+                     if (WritePermission == 1)
+                     {
+                         rbWriteEveryone.Checked = true;
+                     }
+                     else if (WritePermission == 2)
+                     {
+                         rbWriteOnlyAuthors.Checked = true;
+                     }
+                     else if (WritePermission == 4)
+                     {
+                         rbCannotModify.Checked = true;
+                     }
+                 }
+             }
+         });
+                // The button is enabled only after the current settings have loaded. An
+                // SPException skips this line.
+                EnableDisablePermissionsButton(true);
+            }
+            catch (SPException ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
+
+        }
+
+        /// <summary>
+        /// This is the one place that switches the save button, so every selection change goes
+        /// through it.
+        /// </summary>
+        private void EnableDisablePermissionsButton(bool IsEnabled)
+        {
+            btnSetListPermissions.Enabled = IsEnabled;
+        }
+
+    }
+
+}
