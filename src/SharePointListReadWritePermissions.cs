@@ -82,7 +82,7 @@ namespace SharePointListSecurity
                     }
 
                 // This raises cbSiteCollections_SelectedIndexChanged, which fills the site list.
-                cbSiteCollections.SelectedIndex = 1;
+                cbSiteCollections.SelectedIndex = 0;
                 });
             }
             catch (SPException ex)
