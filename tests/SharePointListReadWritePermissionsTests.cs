@@ -127,8 +127,9 @@ namespace SharePointListSecurity.Tests
         public void PickingAListTheFarmNoLongerHolds_ShowsTheErrorAndKeepsTheButtonDisabled()
         {
             Select("lstBoxSites", 1);
-            XDocument farm = Farm();
-            farm.Descendants("List").Single(l => (string)l.Attribute("Title") == "Policies").Remove();
+            XElement policies = List("Policies");
+            XDocument farm = policies.Document;
+            policies.Remove();
             farm.Save(farmPath);
 
             Select("lstBoxAllLists", 1);
