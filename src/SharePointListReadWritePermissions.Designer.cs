@@ -17,6 +17,18 @@ namespace SharePointListSecurity
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // The site collections and sites held in the boxes are released with the form.
+                foreach (Microsoft.SharePoint.SPSite site in cbSiteCollections.Items)
+                {
+                    site.Dispose();
+                }
+                foreach (Microsoft.SharePoint.SPWeb web in lstBoxSites.Items)
+                {
+                    web.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 

@@ -61,7 +61,8 @@ namespace SharePointListSecurity
                                 {
                                     try
                                     {
-                                        cbSiteCollections.Items.Add(ssp);
+                                        // The loop's own object is disposed below, so the combo box holds one opened by ID.
+                                        cbSiteCollections.Items.Add(new SPSite(ssp.ID));
 
                                     }
                                     catch (SPException ex)
@@ -100,7 +101,11 @@ namespace SharePointListSecurity
 
             try
             {
-                //Clear all items of List box
+                //Dispose the webs of the previous site collection, then clear all items of List box
+                foreach (SPWeb oldWeb in lstBoxSites.Items)
+                {
+                    oldWeb.Dispose();
+                }
                 lstBoxSites.Items.Clear();
                 lstBoxAllLists.Items.Clear();
                 // The button stays off until a list is chosen, because the click handler reads the
@@ -122,7 +127,6 @@ namespace SharePointListSecurity
                            //Add Webs to list
                            lstBoxSites.Items.Add(allWebs);
                        }
-                       selectedSite.Dispose();
                    }
                    catch (SPException ex)
                    {
@@ -158,6 +162,8 @@ namespace SharePointListSecurity
                     {
                         //Get Selected item of list box and typecast in SPWeb
                         SPWeb web = (SPWeb)lstBoxSites.SelectedItem;
+                        // Clearing the box raises this handler with no web selected.
+                        if (web == null) return;
 
                         //For Each Lists in SPWeb
                         foreach (SPList list in web.Lists)
@@ -165,7 +171,6 @@ namespace SharePointListSecurity
                             //Add Lists to list box
                             lstBoxAllLists.Items.Add(list);
                         }
-                        web.Dispose();
                     }
                     catch (SPException ex)
                     {
@@ -302,6 +307,8 @@ namespace SharePointListSecurity
              SPWeb web = (SPWeb)lstBoxSites.SelectedItem;
              //Selected List
              SPList list = (SPList)lstBoxAllLists.SelectedItem;
+             // Clearing the box raises this handler with no list selected.
+             if (list == null) return;
 
              using (SPSite elevatedSite = new SPSite(site.ID))
              {
@@ -341,9 +348,9 @@ namespace SharePointListSecurity
                  }
              }
          });
-                // The button is enabled only after the current settings have loaded. An
-                // SPException skips this line.
-                EnableDisablePermissionsButton(true);
+                // The button is enabled only after the current settings of a selected list have
+                // loaded. An SPException skips this line.
+                EnableDisablePermissionsButton(lstBoxAllLists.SelectedItem != null);
             }
             catch (SPException ex)
             {

@@ -94,6 +94,10 @@ namespace SharePointListSecurity.Tests
             Assert.Equal(new[] { "http://teams.example", "http://teams.example/sales" }, Texts(Control<ListBox>("lstBoxSites").Items));
             Assert.Empty(Texts(Control<ListBox>("lstBoxAllLists").Items));
             Assert.False(Control<Button>("btnSetListPermissions").Enabled);
+
+            Select("cbSiteCollections", 0);
+
+            Assert.Equal(new[] { "http://intranet.example", "http://intranet.example/hr", "http://intranet.example/it" }, Texts(Control<ListBox>("lstBoxSites").Items));
         }
 
         [Fact]
@@ -106,6 +110,24 @@ namespace SharePointListSecurity.Tests
 
             Assert.Equal(new[] { "Leave Requests", "Policies" }, Texts(Control<ListBox>("lstBoxAllLists").Items));
             Assert.False(Control<Button>("btnSetListPermissions").Enabled);
+
+            Select("lstBoxSites", 0);
+
+            Assert.Equal(new[] { "Shared Documents", "Announcements" }, Texts(Control<ListBox>("lstBoxAllLists").Items));
+        }
+
+        [Fact]
+        public void ClearingTheSelection_ReadsNothingAndDisablesTheButton()
+        {
+            Select("lstBoxSites", 1);
+            Select("lstBoxAllLists", 0);
+
+            Select("lstBoxAllLists", -1);
+            Assert.False(Control<Button>("btnSetListPermissions").Enabled);
+
+            Select("lstBoxSites", -1);
+            Assert.Empty(Texts(Control<ListBox>("lstBoxAllLists").Items));
+            Assert.Empty(messages);
         }
 
         [Theory]

@@ -35,6 +35,16 @@ namespace Microsoft.SharePoint
             }
             return found;
         }
+
+        // As in SharePoint, a site collection or site can no longer be read once it has been disposed.
+        internal static XElement Open(XElement element, bool disposed)
+        {
+            if (disposed)
+            {
+                throw new InvalidOperationException((string)element.Attribute("Url") + " has been disposed and can no longer be used.");
+            }
+            return element;
+        }
     }
 
     public static class SPSecurity
@@ -54,6 +64,7 @@ namespace Microsoft.SharePoint
     public class SPSite : IDisposable
     {
         private readonly XElement element;
+        private bool disposed;
 
         // Opening by ID reads the farm file afresh.
         public SPSite(Guid id) : this(Farm.Find(Farm.Load().Descendants("Site"), id, "site collection")) { }
@@ -67,16 +78,18 @@ namespace Microsoft.SharePoint
 
         public IEnumerable<SPWeb> AllWebs
         {
-            get { return element.Descendants("Web").Select(w => new SPWeb(w)).ToList(); }
+            get { return Farm.Open(element, disposed).Descendants("Web").Select(w => new SPWeb(w)).ToList(); }
         }
 
         public SPWeb OpenWeb(Guid id)
         {
-            return new SPWeb(Farm.Find(element.Descendants("Web"), id, "site"));
+            return new SPWeb(Farm.Find(Farm.Open(element, disposed).Descendants("Web"), id, "site"));
         }
 
-        // Nothing is held open, so the object stays usable after Dispose.
-        public void Dispose() { }
+        public void Dispose()
+        {
+            disposed = true;
+        }
 
         public override string ToString()
         {
@@ -87,6 +100,7 @@ namespace Microsoft.SharePoint
     public class SPWeb : IDisposable
     {
         private readonly XElement element;
+        private bool disposed;
 
         internal SPWeb(XElement element)
         {
@@ -95,11 +109,14 @@ namespace Microsoft.SharePoint
 
         public Guid ID { get { return (Guid)element.Attribute("ID"); } }
 
-        public SPListCollection Lists { get { return new SPListCollection(element.Elements("List")); } }
+        public SPListCollection Lists { get { return new SPListCollection(Farm.Open(element, disposed).Elements("List")); } }
 
         public bool AllowUnsafeUpdates { get; set; }
 
-        public void Dispose() { }
+        public void Dispose()
+        {
+            disposed = true;
+        }
 
         public override string ToString()
         {
