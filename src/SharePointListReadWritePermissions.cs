@@ -61,7 +61,8 @@ namespace SharePointListSecurity
                                 {
                                     try
                                     {
-                                        // The loop's own object is disposed below, so the combo box holds one opened by ID.
+                                        // The loop's own object is disposed below, so the combo box
+                                        // holds one opened by ID.
                                         cbSiteCollections.Items.Add(new SPSite(ssp.ID));
 
                                     }
@@ -163,7 +164,10 @@ namespace SharePointListSecurity
                         //Get Selected item of list box and typecast in SPWeb
                         SPWeb web = (SPWeb)lstBoxSites.SelectedItem;
                         // Clearing the box raises this handler with no web selected.
-                        if (web == null) return;
+                        if (web == null)
+                        {
+                            return;
+                        }
 
                         //For Each Lists in SPWeb
                         foreach (SPList list in web.Lists)
@@ -308,7 +312,10 @@ namespace SharePointListSecurity
              //Selected List
              SPList list = (SPList)lstBoxAllLists.SelectedItem;
              // Clearing the box raises this handler with no list selected.
-             if (list == null) return;
+             if (list == null)
+             {
+                 return;
+             }
 
              using (SPSite elevatedSite = new SPSite(site.ID))
              {
