@@ -55,7 +55,7 @@ namespace SharePointListSecurity
                         // next one.
                         try
                         {
-                            foreach (SPSite ssp in spWebApp.Sites)
+                            foreach (SPSite site in spWebApp.Sites)
                             {
                                 try
                                 {
@@ -63,7 +63,7 @@ namespace SharePointListSecurity
                                     {
                                         // The loop's own object is disposed below, so the combo box
                                         // holds one opened by ID.
-                                        cbSiteCollections.Items.Add(new SPSite(ssp.ID));
+                                        cbSiteCollections.Items.Add(new SPSite(site.ID));
 
                                     }
                                     catch (SPException ex)
@@ -73,7 +73,7 @@ namespace SharePointListSecurity
                                 }
                                 finally
                                 {
-                                    ssp.Dispose();
+                                    site.Dispose();
                                 }
                             }
                         }
@@ -123,10 +123,10 @@ namespace SharePointListSecurity
                        SPSite selectedSite = (SPSite)cbSiteCollections.SelectedItem;
 
                        //For Each webs in SPSite
-                       foreach (SPWeb allWebs in selectedSite.AllWebs)
+                       foreach (SPWeb web in selectedSite.AllWebs)
                        {
                            //Add Webs to list
-                           lstBoxSites.Items.Add(allWebs);
+                           lstBoxSites.Items.Add(web);
                        }
                    }
                    catch (SPException ex)
@@ -321,10 +321,10 @@ namespace SharePointListSecurity
              {
                  using (SPWeb elevatedWeb = elevatedSite.OpenWeb(web.ID))
                  {
-                     SPList rolesList = elevatedWeb.Lists[list.ID];
+                     SPList elevatedList = elevatedWeb.Lists[list.ID];
 
                      // Any ReadSecurity other than 1 is shown as own items only.
-                     int ReadPermission = rolesList.ReadSecurity;
+                     int ReadPermission = elevatedList.ReadSecurity;
 
                      if (ReadPermission == 1)
                      {
@@ -336,7 +336,7 @@ namespace SharePointListSecurity
                          rbReadOnlyAuthor.Checked = true;
                      }
 
-                     int WritePermission = rolesList.WriteSecurity;
+                     int WritePermission = elevatedList.WriteSecurity;
 
                      // A WriteSecurity outside 1, 2 and 4 checks no write button, so the earlier
                      // choice stays checked.
