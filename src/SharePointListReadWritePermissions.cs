@@ -1,7 +1,6 @@
 using System;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.Administration;
-using System.Text;
 using System.Windows.Forms;
 
 
@@ -27,9 +26,7 @@ namespace SharePointListSecurity
         /// </summary>
         private void SetFooter()
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("Code designed and developed by Jordan Sample, http://devnotes.example");
-            lblFooter.Text = sb.ToString();
+            lblFooter.Text = "Code designed and developed by Jordan Sample, http://devnotes.example";
         }
         /// <summary>
         /// Initial Method to Populate Site Collection
