@@ -65,7 +65,7 @@ namespace SharePointListSecurity
                                     }
                                     catch (SPException ex)
                                     {
-                                        MessageBox.Show(ex.Message.ToString());
+                                        MessageBox.Show(ex.Message);
                                     }
                                 }
                                 finally
@@ -76,7 +76,7 @@ namespace SharePointListSecurity
                         }
                         catch (SPException ex)
                         {
-                            MessageBox.Show(ex.Message.ToString());
+                            MessageBox.Show(ex.Message);
                         }
                     }
 
@@ -86,7 +86,7 @@ namespace SharePointListSecurity
             }
             catch (SPException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -128,13 +128,13 @@ namespace SharePointListSecurity
                    }
                    catch (SPException ex)
                    {
-                       MessageBox.Show(ex.Message.ToString());
+                       MessageBox.Show(ex.Message);
                    }
                });
             }      
             catch (SPException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             } 
         }
 
@@ -175,13 +175,13 @@ namespace SharePointListSecurity
                     }
                     catch (SPException ex)
                     {
-                        MessageBox.Show(ex.Message.ToString());
+                        MessageBox.Show(ex.Message);
                     }
                 });
             }
             catch (SPException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             } 
         }
 
@@ -283,7 +283,7 @@ namespace SharePointListSecurity
             }
             catch (SPException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -358,7 +358,7 @@ namespace SharePointListSecurity
             }
             catch (SPException ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
 
         }
